@@ -173,8 +173,8 @@ namespace BakalarskaPrace
 
         private void Pripojeni_Click(object sender, EventArgs e)
         {
-            // The port opens first. If Open throws, the flag stays false and the timer never
-            // starts.
+            // The port opens first, or is kept open after CHYBA. If Open throws, the flag stays
+            // false and the timer never starts.
             IniSerial();
             pripojeno = true;
             timer1.Start();
@@ -288,7 +288,10 @@ namespace BakalarskaPrace
             mySerialPort.DataBits = 8;
             mySerialPort.Handshake = Handshake.None;
             mySerialPort.RtsEnable = true;
-            mySerialPort.Open();
+            if (!mySerialPort.IsOpen)
+            {
+                mySerialPort.Open();
+            }
         }
         
     }
