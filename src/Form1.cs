@@ -91,39 +91,48 @@ namespace BakalarskaPrace
         
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (pripojeno == true)
+            // A tick with nothing received reads nothing, so a silent controller does not hold the
+            // window.
+            if (pripojeno == true && mySerialPort.BytesToRead > 0)
             {
-                // Blocking read. The controller is expected to send a status line and then, unless
-                // it is CHYBA, four load values in servo order.
-                string message = mySerialPort.ReadLine();
-                if (message == "CHYBA")
+                try
                 {
-                    Reset.BackColor = Color.FromArgb(255, 255, 0, 0);
-                    // Stops further reads and all writes until Pripojeni is clicked again.
-                    pripojeno = false;
+                    // Reads wait up to ReadTimeout. The controller is expected to send a status line
+                    // and then, unless it is CHYBA, four load values in servo order.
+                    string message = mySerialPort.ReadLine();
+                    if (message == "CHYBA")
+                    {
+                        Reset.BackColor = Color.FromArgb(255, 255, 0, 0);
+                        // Stops further reads and all writes until Pripojeni is clicked again.
+                        pripojeno = false;
+                    }
+                    else
+                    {
+                        int hodnota;
+                        //LABEL 1
+                        hodnota = int.Parse(mySerialPort.ReadLine());
+                        // Scales a reading to a color channel: 1000 gives 255. Readings above 1003 or
+                        // below zero make FromArgb throw.
+                        hodnota = (int)(0.255 * hodnota);
+                        // The same value sets alpha and red, so a higher load shows a more opaque red.
+                        LabelS1.BackColor = Color.FromArgb(hodnota, hodnota, 0, 0);
+                        //LABEL 2
+                        hodnota = int.Parse(mySerialPort.ReadLine());
+                        hodnota = (int)(0.255 * hodnota);
+                        LabelS2.BackColor = Color.FromArgb(hodnota, hodnota, 0, 0);
+                        //LABEL 3
+                        hodnota = int.Parse(mySerialPort.ReadLine());
+                        hodnota = (int)(0.255 * hodnota);
+                        LabelS3.BackColor = Color.FromArgb(hodnota, hodnota, 0, 0);
+                        //LABEL 4
+                        hodnota = int.Parse(mySerialPort.ReadLine());
+                        hodnota = (int)(0.255 * hodnota);
+                        LabelS4.BackColor = Color.FromArgb(hodnota, hodnota, 0, 0);
+                    }
                 }
-                else
+                catch (TimeoutException)
                 {
-                    int hodnota;
-                    //LABEL 1
-                    hodnota = int.Parse(mySerialPort.ReadLine());
-                    // Scales a reading to a color channel: 1000 gives 255. Readings above 1003 or
-                    // below zero make FromArgb throw.
-                    hodnota = (int)(0.255 * hodnota);
-                    // The same value sets alpha and red, so a higher load shows a more opaque red.
-                    LabelS1.BackColor = Color.FromArgb(hodnota, hodnota, 0, 0);
-                    //LABEL 2
-                    hodnota = int.Parse(mySerialPort.ReadLine());
-                    hodnota = (int)(0.255 * hodnota);
-                    LabelS2.BackColor = Color.FromArgb(hodnota, hodnota, 0, 0);
-                    //LABEL 3
-                    hodnota = int.Parse(mySerialPort.ReadLine());
-                    hodnota = (int)(0.255 * hodnota);
-                    LabelS3.BackColor = Color.FromArgb(hodnota, hodnota, 0, 0);
-                    //LABEL 4
-                    hodnota = int.Parse(mySerialPort.ReadLine());
-                    hodnota = (int)(0.255 * hodnota);
-                    LabelS4.BackColor = Color.FromArgb(hodnota, hodnota, 0, 0);
+                    // A block cut short ends the tick; the servos not yet read keep their colours.
                 }
             }
         }
@@ -182,22 +191,25 @@ namespace BakalarskaPrace
 
         private void Script_Click(object sender, EventArgs e)
         {
-            using (StreamReader sr = new StreamReader("program.txt"))
+            if (pripojeno)
             {
-                String line;
-                // Send lines from the file until the end of
-                // the file is reached.
-                while ((line = sr.ReadLine()) != null)
+                using (StreamReader sr = new StreamReader("program.txt"))
                 {
-                    // Each line is written four times, then there is a 2-second pause. The handler
-                    // holds the UI thread until the file ends.
-                    for (int i = 0; i < 4; i++)
+                    String line;
+                    // Send lines from the file until the end of
+                    // the file is reached.
+                    while ((line = sr.ReadLine()) != null)
                     {
-                        mySerialPort.WriteLine(line);
+                        // Each line is written four times, then there is a 2-second pause. The handler
+                        // holds the UI thread until the file ends.
+                        for (int i = 0; i < 4; i++)
+                        {
+                            mySerialPort.WriteLine(line);
+                        }
+                        Thread.Sleep(2000);
                     }
-                    Thread.Sleep(2000);
-                }
                 
+                }
             }
         }
 
@@ -288,6 +300,8 @@ namespace BakalarskaPrace
             mySerialPort.DataBits = 8;
             mySerialPort.Handshake = Handshake.None;
             mySerialPort.RtsEnable = true;
+            // In milliseconds, so a controller that stops within a block does not hold the window.
+            mySerialPort.ReadTimeout = 1000;
             if (!mySerialPort.IsOpen)
             {
                 mySerialPort.Open();

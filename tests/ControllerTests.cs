@@ -51,6 +51,12 @@ namespace BakalarskaPrace.Tests
             return radek;
         }
 
+        // STOP silences the stand-in, CONT lets it go on.
+        public void Signal(string nazev)
+        {
+            Process.Start(new ProcessStartInfo("kill", "-" + nazev + " " + process.Id) { UseShellExecute = false }).WaitForExit();
+        }
+
         public void Vyprazdni()
         {
             string radek;
@@ -93,11 +99,12 @@ namespace BakalarskaPrace.Tests
             return form;
         }
 
-        // Each tick waits for the controller's next block; the first may be one sent before.
+        // Ticks as the timer does, every 100 ms; the first block read may be one sent before.
         static void TikejDokud(Form1 form, Func<bool> podminka)
         {
             for (int i = 0; i < 10 && !podminka(); i++)
             {
+                Thread.Sleep(100);
                 Ovladani.Zavolej(form, "timer1_Tick", null, EventArgs.Empty);
             }
             Assert.True(podminka());
@@ -121,6 +128,16 @@ namespace BakalarskaPrace.Tests
             Assert.True(Ovladani.Pole<System.Windows.Forms.Timer>(form, "timer1").Enabled);
             TikejDokud(form, () => Ovladani.Pole<Label>(form, "LabelS1").BackColor == Cervena);
             Assert.Equal(0, Ovladani.Pole<Label>(form, "LabelS2").BackColor.A);
+            // Silenced, the controller sends nothing more, and the ticks must not wait for it.
+            ovladac.Signal("STOP");
+            Stopwatch hodiny = Stopwatch.StartNew();
+            using (new System.Threading.Timer(_ => ovladac.Signal("CONT"), null, 3000, Timeout.Infinite))
+            {
+                Ovladani.Zavolej(form, "timer1_Tick", null, EventArgs.Empty);
+                Ovladani.Zavolej(form, "timer1_Tick", null, EventArgs.Empty);
+            }
+            ovladac.Signal("CONT");
+            Assert.True(hodiny.ElapsedMilliseconds < 1000);
         }
 
         [Fact]
@@ -169,9 +186,11 @@ namespace BakalarskaPrace.Tests
         }
 
         [Fact]
-        public void ProgramSendsEachLineOfProgramTxtFourTimes()
+        public void ProgramSendsEachLineOfProgramTxtFourTimesOnlyWhenConnected()
         {
-            Form1 form = Pripojena();
+            Form1 form = NovaForma();
+            Ovladani.Klik(form, "Script");
+            Ovladani.Klik(form, "Pripojeni");
             Ovladani.Klik(form, "Script");
             foreach (string line in File.ReadAllLines("program.txt"))
             {
