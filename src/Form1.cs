@@ -220,12 +220,12 @@ namespace BakalarskaPrace
             int r2 = 135;
             int r3 = 30;
 
-            double roboticky;
+            double z;
             double uhel;
 
             double x;
             double y;
-            double z;
+            double dosah;
             
             //vypocet stupnu
             double maximum = 180;
@@ -252,32 +252,32 @@ namespace BakalarskaPrace
             //vypocet polohy
             uhel = StupneNaRadiany(Pom2);
             // Horizontal reach summed over the three links, 125, 135 and 30. Pom1 then splits it
-            // into x and y. For the values above: z ≈ 221, x ≈ 27, y ≈ 219.
-            z = Math.Cos(uhel) * r1;
-            z = z + Math.Cos(StupneNaRadiany(Pom3)) * r2;
-            z = z + Math.Cos(StupneNaRadiany(Pom4)) * r3;
+            // into x and y. For the values above: dosah ≈ 221, x ≈ 27, y ≈ 219.
+            dosah = Math.Cos(uhel) * r1;
+            dosah = dosah + Math.Cos(StupneNaRadiany(Pom3)) * r2;
+            dosah = dosah + Math.Cos(StupneNaRadiany(Pom4)) * r3;
             
             uhel = StupneNaRadiany(Pom1);
-            x = Math.Cos(uhel) * z;
-            y = Math.Sin(uhel) * z;
+            x = Math.Cos(uhel) * dosah;
+            y = Math.Sin(uhel) * dosah;
             
             
 
             uhel = StupneNaRadiany(Pom2);
             // Height from the same angles; about 169 for the values above.
-            roboticky = Math.Sin(uhel) * r1;
-            roboticky = roboticky + Math.Sin(StupneNaRadiany(Pom3)) * r2;
-            roboticky = roboticky + Math.Sin(StupneNaRadiany(Pom4)) * r3;
+            z = Math.Sin(uhel) * r1;
+            z = z + Math.Sin(StupneNaRadiany(Pom3)) * r2;
+            z = z + Math.Sin(StupneNaRadiany(Pom4)) * r3;
 
             
             //poloha vypsani
             x = Convert.ToInt32(x);
             y = Convert.ToInt32(y);
-            roboticky  = Convert.ToInt32(roboticky);
+            z = Convert.ToInt32(z);
 
             PolohaX.Text = x.ToString();
             PolohaY.Text = y.ToString();
-            PolohaZ.Text = roboticky.ToString();
+            PolohaZ.Text = z.ToString();
 
             
         }
