@@ -284,9 +284,7 @@ namespace BakalarskaPrace
 
         double StupneNaRadiany(double uhel)
         {
-            double pom = 0;
-            pom = uhel * Math.PI / 180;
-            return pom;
+            return uhel * Math.PI / 180;
         }
 
         //Seriová komunikace
